@@ -25,7 +25,7 @@ namespace Drarevio.DAL
                                 "VALUES (@IDTipoEquipo, @IDModelo, @NumeroSerie, @Nombre, @FechaCompra, @Garantia, @Ubicacion); " +
                                 "SELECT @@IDENTITY;";
                 objConexion.CrearComando(strSQL);
-                objConexion.AsignarParametroEntero("@IDTipoEquipo", objEquipo.IDEquipo);
+                objConexion.AsignarParametroEntero("@IDTipoEquipo", objEquipo.IDTipoEquipo);
                 objConexion.AsignarParametroEntero("@IDModelo", objEquipo.IDModelo);
                 objConexion.AsignarParametroCadena("@NumeroSerie", objEquipo.NumeroSerie);
                 objConexion.AsignarParametroCadena("@Nombre", objEquipo.Nombre);
