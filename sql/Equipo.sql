@@ -5,7 +5,7 @@ CREATE TABLE Equipo
     IDModelo INT,
     NumeroSerie VARCHAR(50) NOT NULL,
     Nombre VARCHAR(50) NOT NULL,
-    FechaCompra VARCHAR(20),
+    FechaCompra DATE,
     Garantia VARCHAR(50),
     Ubicacion VARCHAR(50)
 );

@@ -29,8 +29,8 @@ namespace Drarevio.DAL
                 objConexion.AsignarParametroEntero("@IDModelo", objEquipo.IDModelo);
                 objConexion.AsignarParametroCadena("@NumeroSerie", objEquipo.NumeroSerie);
                 objConexion.AsignarParametroCadena("@Nombre", objEquipo.Nombre);
-                // The purchase date is sent as text in the current culture's short date format.
-                objConexion.AsignarParametroCadena("@FechaCompra", objEquipo.FechaCompra.ToShortDateString());
+                // The purchase date is sent as ISO text (yyyy-MM-dd), the same in every culture.
+                objConexion.AsignarParametroCadena("@FechaCompra", objEquipo.FechaCompra.ToString("s")[..10]);
                 objConexion.AsignarParametroCadena("@Garantia", objEquipo.Garantia);
                 objConexion.AsignarParametroCadena("@Ubicacion", objEquipo.Ubicacion);
                 objConexion.EjecutarComando();

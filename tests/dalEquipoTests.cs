@@ -25,7 +25,7 @@ namespace Drarevio.DAL.Tests
         {
             var equipo = new beEquipo { IDTipoEquipo = 3, IDModelo = 7, NumeroSerie = Guid.NewGuid().ToString(), Nombre = "PC", FechaCompra = new DateTime(2026, 3, 15), Garantia = "2", Ubicacion = "Aula" };
             Assert.True(new dalEquipo().RegistrarEquipo(equipo));
-            Assert.Equal($"3|7|{equipo.NumeroSerie}|PC|{equipo.FechaCompra.ToShortDateString()}|2|Aula", LeerFila(equipo.NumeroSerie));
+            Assert.Equal($"3|7|{equipo.NumeroSerie}|PC|2026-03-15|2|Aula", LeerFila(equipo.NumeroSerie));
         }
 
         [Fact]
